@@ -542,7 +542,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Key is the index from GetKeyImpl. A key with no case writes nothing.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
       switch(key) {
         case 0: Write((RequireInfo) value, dest); break;
         case 1: Write((RequireLevel) value, dest); break;
@@ -554,7 +554,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
 }
     }
 
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
         switch(key)
 {
         case 0: return Read((RequireInfo) value, source);

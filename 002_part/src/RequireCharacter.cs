@@ -1,0 +1,5 @@
+public class RequireCharacter {
+    public int Class;
+    public int species;
+    public int level;
+}

@@ -1,0 +1,4 @@
+public class RequireItem {
+    public int code;
+    public int number;
+}

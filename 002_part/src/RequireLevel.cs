@@ -1,0 +1,4 @@
+public class RequireLevel {
+    public int level;
+    public int score;
+}
