@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 public class LevelSerializerEditorTests {
@@ -53,10 +54,7 @@ public class LevelSerializerEditorTests {
         byte[] once = Save(new LevelUnlockConditionData {
             requireLevelList = new Dictionary<int, Dictionary<int, RequireInfo>> { [5] = new Dictionary<int, RequireInfo>() }
         });
-        byte[] twice = new byte[once.Length * 2];
-        once.CopyTo(twice, 0);
-        once.CopyTo(twice, once.Length);
-        Assert.Throws<ArgumentException>(() => Load(twice));
+        Assert.Throws<ArgumentException>(() => Load(once.Concat(once).ToArray()));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 public class LevelSerializerTests {
@@ -38,10 +39,7 @@ public class LevelSerializerTests {
 		var data = new LevelData();
 		data.list.Add(1, 3);
 		byte[] once = Save(data);
-		byte[] twice = new byte[once.Length * 2];
-		once.CopyTo(twice, 0);
-		once.CopyTo(twice, once.Length);
-		Assert.Throws<ArgumentException>(() => Load(twice));
+		Assert.Throws<ArgumentException>(() => Load(once.Concat(once).ToArray()));
 	}
 
 	[Fact]
