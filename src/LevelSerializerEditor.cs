@@ -46,7 +46,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
         bool val0 = obj.levelORlevel;
         // False is the default and is not written. A reader that gets no field 4 leaves
         // levelORlevel at whatever the object already holds.
-        if(val0 == (bool)false) {/* optional w/default */} else {
+        if(val0 == false) {/* optional w/default */} else {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(val0, writer);
         }
@@ -471,7 +471,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                 } while(reader.TryReadFieldHeader(fieldNum));
                 // This builds the pair as soon as a fresh dictionary replaces the original. The
                 // pair is rebuilt again after the loop, so a later field 1 still updates the key.
-                if((object)val != (object)origVal) obj = new global::System.Collections.Generic.KeyValuePair<int,global::System.Collections.Generic.Dictionary<int, RequireInfo>>(key, val);
+                if(val != origVal) obj = new global::System.Collections.Generic.KeyValuePair<int,global::System.Collections.Generic.Dictionary<int, RequireInfo>>(key, val);
                 break;
             }
             default: {
