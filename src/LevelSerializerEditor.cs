@@ -138,9 +138,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                bool prop;
-                prop = reader.ReadBoolean();
-                obj.levelORlevel = prop;
+                obj.levelORlevel = reader.ReadBoolean();
                 break;
             }
             // Unknown field numbers are skipped, not rejected, so data written with extra fields
@@ -190,9 +188,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.level = prop;
+                obj.level = reader.ReadInt32();
                 break;
             }
             case 2: {
@@ -201,9 +197,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.score = prop;
+                obj.score = reader.ReadInt32();
                 break;
             }
             default: {
@@ -253,9 +247,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.Class = prop;
+                obj.Class = reader.ReadInt32();
                 break;
             }
             case 2: {
@@ -264,9 +256,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.species = prop;
+                obj.species = reader.ReadInt32();
                 break;
             }
             case 3: {
@@ -275,9 +265,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.level = prop;
+                obj.level = reader.ReadInt32();
                 break;
             }
             default: {
@@ -386,9 +374,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.code = prop;
+                obj.code = reader.ReadInt32();
                 break;
             }
             case 2: {
@@ -397,9 +383,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                int prop;
-                prop = reader.ReadInt32();
-                obj.number = prop;
+                obj.number = reader.ReadInt32();
                 break;
             }
             default: {
