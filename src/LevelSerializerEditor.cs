@@ -73,15 +73,13 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                 // TryReadFieldHeader stops at the first different field number, and later field-1
                 // runs come back through this case and append to the same list.
                 do {
-                    global::System.Collections.Generic.List<RequireLevel> val;
                     ProtoBuf.SubItemToken subTok;
-                    val = prop;
                     // The token from StartSubItem limits the nested read to this element's length.
                     // EndSubItem then checks that the element was fully consumed.
                     subTok = ProtoBuf.ProtoReader.StartSubItem(reader);
                     RequireLevel lv; lv = Read((RequireLevel)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(subTok, reader);
-                    val.Add(lv);
+                    prop.Add(lv);
                 } while(reader.TryReadFieldHeader(fieldNum));
                 // The list is assigned back only when it was newly created. An existing list was
                 // already filled in place, so reassigning it would change nothing.
@@ -100,13 +98,11 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                 if(prop == null) prop = new global::System.Collections.Generic.List<RequireItem>();
                 int fieldNum = reader.FieldNumber;
                 do {
-                    global::System.Collections.Generic.List<RequireItem> val;
                     ProtoBuf.SubItemToken subTok;
-                    val = prop;
                     subTok = ProtoBuf.ProtoReader.StartSubItem(reader);
                     RequireItem lv; lv = Read((RequireItem)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(subTok, reader);
-                    val.Add(lv);
+                    prop.Add(lv);
                 } while(reader.TryReadFieldHeader(fieldNum));
                 prop0 = prop == prop0 ? null : prop;
                 if(prop0 != null) obj.itemList = prop0;
@@ -118,15 +114,14 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     ProtoBuf.ProtoReader.NoteObject(newObj, reader);
                     obj = newObj;
                 }
-                RequireCharacter prop, prop0, lvl;
+                RequireCharacter prop, prop0;
                 prop0 = obj.character;
                 ProtoBuf.SubItemToken subTok;
                 subTok = ProtoBuf.ProtoReader.StartSubItem(reader);
                 // The existing character is passed in and updated rather than replaced. Fields
                 // absent from the stream keep their current values.
-                lvl = Read(prop0, reader);
+                prop = Read(prop0, reader);
                 ProtoBuf.ProtoReader.EndSubItem(subTok, reader);
-                prop = lvl;
                 // The assignment is skipped when the reader returns null, so the stored character
                 // stays as it was.
                 if(prop != null) obj.character = prop;
@@ -314,9 +309,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                 if(prop == null) prop = new global::System.Collections.Generic.Dictionary<int, global::System.Collections.Generic.Dictionary<int, RequireInfo>>();
                 int fieldNum = reader.FieldNumber;
                 do {
-                    global::System.Collections.Generic.Dictionary<int, global::System.Collections.Generic.Dictionary<int, RequireInfo>> val;
                     ProtoBuf.SubItemToken subTok;
-                    val = prop;
                     subTok = ProtoBuf.ProtoReader.StartSubItem(reader);
                     global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.Dictionary<int, RequireInfo>> lv;
                     lv = default(global::System.Collections.Generic.KeyValuePair<int, global::System.Collections.Generic.Dictionary<int, RequireInfo>>);
@@ -326,7 +319,7 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                     // within one stream or against entries already in an existing
                     // requireLevelList. Reading therefore never silently overwrites a level's
                     // table.
-                    val.Add(lv.Key, lv.Value);
+                    prop.Add(lv.Key, lv.Value);
                 } while(reader.TryReadFieldHeader(fieldNum));
                 prop0 = prop == prop0 ? null : prop;
                 if(prop0 != null) obj.requireLevelList = prop0;
@@ -442,16 +435,14 @@ public sealed class LevelSerializerEditor : ProtoBuf.Meta.TypeModel {
                 if(val == null) val = new global::System.Collections.Generic.Dictionary<int, RequireInfo>();
                 int fieldNum = reader.FieldNumber;
                 do {
-                    global::System.Collections.Generic.Dictionary<int, RequireInfo> item;
                     global::System.Collections.Generic.KeyValuePair<int, RequireInfo> kvItem;
                     kvItem = default(global::System.Collections.Generic.KeyValuePair<int, RequireInfo>);
                     ProtoBuf.SubItemToken subTok = ProtoBuf.ProtoReader.StartSubItem(reader);
                     kvItem = Read(kvItem, reader);
                     ProtoBuf.ProtoReader.EndSubItem(subTok, reader);
-                    item = val;
                     // Dictionary.Add throws on a repeated inner key, so two RequireInfo entries
                     // with the same key under one level fail the whole read.
-                    item.Add(kvItem.Key, kvItem.Value);
+                    val.Add(kvItem.Key, kvItem.Value);
                 } while(reader.TryReadFieldHeader(fieldNum));
                 // This builds the pair as soon as a fresh dictionary replaces the original. The
                 // pair is rebuilt again after the loop, so a later field 1 still updates the key.
