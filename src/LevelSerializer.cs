@@ -21,8 +21,7 @@ public sealed class LevelSerializer : TypeModel {
 		if (__value == null) {
 		}
 		else {
-			Dictionary<int, int> __source = __value;
-			foreach (KeyValuePair<int, int> __item in __source) {
+			foreach (KeyValuePair<int, int> __item in __value) {
 				// Each pair is written as its own length-prefixed field 1, matching the
 				// repeated-field loop in Read.
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
@@ -54,16 +53,13 @@ public sealed class LevelSerializer : TypeModel {
 					// Consecutive field-1 entries are read in one pass; each is a length-delimited
 					// sub-message holding one pair.
 					do {
-						ICollection<KeyValuePair<int, int>> __target = __value;
-						KeyValuePair<int, int> _item;
-						_item = default (KeyValuePair<int, int>);
-						KeyValuePair<int, int> __item = _item;
+						KeyValuePair<int, int> __item = default (KeyValuePair<int, int>);
 						SubItemToken token = ProtoReader.StartSubItem(source);
 						__item = Read(__item, source);
 						ProtoReader.EndSubItem(token, source);
-						// Adding through ICollection throws on a duplicate key, so a repeated key
+						// Add throws on a duplicate key, so a repeated key
 						// in the input fails the read.
-						__target.Add(__item);
+						__value.Add(__item.Key, __item.Value);
 					} while (source.TryReadFieldHeader(field));
 					// Assign the list back only when a new dictionary was created; an existing one
 					// was filled in place.
